@@ -7,12 +7,10 @@ using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
 using Obsalin.Shared;
-using Serenity.Services;
 using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Z.ExtensionMethods;
 
 
 
