@@ -32,6 +32,7 @@ public class FrmVivastreetCoIn : Form
         Controls.Add(grid);
         Controls.Add(new PropertyGrid { Dock = DockStyle.Left, Width = 300, SelectedObject = Session.Cfg });
         Controls.Add(status);
+        ShowResults();
         ShowState();
     }
 
@@ -118,6 +119,7 @@ public class FrmVivastreetCoIn : Form
             Session.JmlInsert++;
         }
         Session.LastUpdate = DateTime.UtcNow;
+        ShowResults();
         Step("Saved ad " + lead.Id);
     }
 
@@ -131,12 +133,15 @@ public class FrmVivastreetCoIn : Form
         return true;
     }
 
-    private void ShowState()
+    /// <summary>Binds the grid anew, as a plain list tells it of no change.</summary>
+    private void ShowResults()
     {
         grid.DataSource = null;
         grid.DataSource = Session.Results;
-        status.Text = $"Insert: {Session.JmlInsert}  Update: {Session.JmlUpdate}  Ignored: {Session.JmlIgnored}  {Session.LastProcess}";
     }
+
+    private void ShowState() =>
+        status.Text = $"Insert: {Session.JmlInsert}  Update: {Session.JmlUpdate}  Ignored: {Session.JmlIgnored}  {Session.LastProcess}";
 
     private async Task<HtmlDocument> LoadPage(string url)
     {
