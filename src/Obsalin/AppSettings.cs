@@ -10,7 +10,7 @@ namespace Obsalin
 
         public string Password { get; set; }
 
-        public bool IsSaveOnlyHasPhone { get; set; } = default(int) != 0;
+        public bool IsSaveOnlyHasPhone { get; set; } = false;
 
 
         public int IntervalListMin { get; set; } = 2;
