@@ -2,9 +2,9 @@ namespace Obsalin
 {
     public class AppSettings
     {
-        public string PhoneFormat { get; set; } = global::Module1.SERT(new string(new char[10] { 'ᴑ', 'ᴶ', 'ᴼ', 'ᴱ', 'ᴹ', 'ᵸ', 'ᵰ', 'ᵳ', 'ᵡ', 'ᵩ' }), 1402722906);
+        public string PhoneFormat { get; set; } = Module1.SERT(new string(new char[10] { 'ᴑ', 'ᴶ', 'ᴼ', 'ᴱ', 'ᴹ', 'ᵸ', 'ᵰ', 'ᵳ', 'ᵡ', 'ᵩ' }), 1402722906);
 
-        public string FilterPhoneInitial { get; set; } = global::Module1.SERT(new string(new char[5] { '鉖', '鉚', '鉙', '鉚', '鉑' }), 1577257856);
+        public string FilterPhoneInitial { get; set; } = Module1.SERT(new string(new char[5] { '鉖', '鉚', '鉙', '鉚', '鉑' }), 1577257856);
 
         public string Username { get; set; }
 
@@ -25,7 +25,7 @@ namespace Obsalin
 
         public int IntervalDetailMax { get; set; } = 5;
 
-        public string FilterUrls { get; set; } = global::Module1.SERT(new string(new char[0] { }), 1253598354);
+        public string FilterUrls { get; set; } = Module1.SERT(new string(new char[0] { }), 1253598354);
 
 
         public AppSettings()
