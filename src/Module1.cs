@@ -15,7 +15,7 @@ internal class Module1
             for (var i = 0; i < text.Length; i++)
             {
                 // Only the key's low 16 bits survive the cast back to char.
-                stringBuilder.Append((char)(text[i] ^ (uint)key));
+                stringBuilder.Append((char)(text[i] ^ key));
             }
 
             return stringBuilder.ToString();
